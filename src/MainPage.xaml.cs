@@ -99,6 +99,7 @@ namespace App1
         void OnClear(object sender, EventArgs e)
         {
             mathOperator = "";
+            valueToCalculate = "";
             resultText.Text = "0";
             resultTexCalculated.Text = "0";
             resultTextWords.Text = "";
@@ -113,6 +114,7 @@ namespace App1
                     valueToCalculate = ConversionLib.TrimLastCharacter(valueToCalculate);
 
                     resultText.Text = ConversionLib.TrimLastCharacter(resultText.Text);
+                    resultTextWords.Text = ConversionLib.ConvertToWords(resultText.Text);
 
                     OnCalculate(valueToCalculate);
                 }

@@ -32,6 +32,10 @@ namespace App1.Tests
         [InlineData("5+×3", "5×3", "15", "Fifteen")]             // a second operator replaces the first
         [InlineData("7÷2", "7÷2", "3.5", "Three Point Five")]    // running result and its words
         [InlineData("12+3=", "0", "15", "Fifteen")]              // equals
+        [InlineData("5+3C+2", "0+2", "2", "Two")]                // clear forgets the expression
+        [InlineData("5+3Cb", "0", "0", "")]                      // backspace after clear
+        [InlineData("123b", "12", "0", "Twelve")]                // backspace refreshes the words
+        [InlineData("7b", "0", "0", "Zero")]                     // backspace of the last digit
         public void ShowsEntryResultAndWords(string keys, string entry, string result, string words)
         {
             Assert.Equal(new[] { entry, result, words }, Run(keys));
