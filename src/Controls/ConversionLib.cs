@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 
@@ -41,7 +42,7 @@ namespace App1.Controls
                 CultureInfo.CurrentCulture, out decimal number))
                 return "";
 
-            string[] parts = (number < 0 ? -number : number).ToString(CultureInfo.InvariantCulture).Split('.');
+            string[] parts = Math.Abs(number).ToString(CultureInfo.InvariantCulture).Split('.');
             string words = (number < 0 ? "Minus " : "") + IntegerToWords(long.Parse(parts[0]));
             if (parts.Length > 1)
             {
