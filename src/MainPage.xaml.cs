@@ -91,6 +91,9 @@ namespace App1
             }
             else
             {
+                // The "0" placeholder starts the expression too, as it does in OnSelectNumber.
+                if (resultText.Text == "0")
+                    valueToCalculate = "0";
                 resultText.Text += mathOperator;
                 valueToCalculate += ConversionLib.GetOperand(mathOperator);
             }
@@ -148,10 +151,10 @@ namespace App1
             {
                 if (valueToCalculate != "")
                 {
-                    // Resets the display so the next digit starts a fresh entry, while the result
-                    // label keeps the answer.
-                    resultText.Text = "0";
                     OnCalculate(valueToCalculate);
+                    // Resets the display so the next digit starts a fresh entry, while the result
+                    // label keeps the answer; a failed calculation leaves the entry as it is.
+                    resultText.Text = "0";
                     valueToCalculate = "";
                 }
             }

@@ -32,6 +32,7 @@ namespace App1.Tests
         [InlineData("5+×3", "5×3", "15", "Fifteen")]             // a second operator replaces the first
         [InlineData("7÷2", "7÷2", "3.5", "Three Point Five")]    // running result and its words
         [InlineData("12+3=", "0", "15", "Fifteen")]              // equals
+        [InlineData("12+3=×2", "0×2", "0", "Zero")]              // an operator after equals
         [InlineData("5+3C+2", "0+2", "2", "Two")]                // clear forgets the expression
         [InlineData("5+3Cb", "0", "0", "")]                      // backspace after clear
         [InlineData("123b", "12", "0", "Twelve")]                // backspace refreshes the words
@@ -56,6 +57,13 @@ namespace App1.Tests
             Run("99999×99999");
             Assert.Equal("Error", Assert.Single(alerts).Title);
             Assert.StartsWith(ConversionLib.MessageAlert, alerts[0].Message);
+        }
+
+        [Fact]
+        public void FailedEqualsKeepsTheEntry()
+        {
+            Assert.Equal(new[] { "12", "12", "Twelve" }, Run("12+=b"));
+            Assert.Equal("Error", Assert.Single(alerts).Title);
         }
     }
 }
