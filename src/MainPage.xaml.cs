@@ -104,7 +104,7 @@ namespace App1
             mathOperator = "";
             valueToCalculate = "";
             resultText.Text = "0";
-            resultTexCalculated.Text = "0";
+            resultTextCalculated.Text = "0";
             resultTextWords.Text = "";
         }
 
@@ -126,7 +126,7 @@ namespace App1
             catch (Exception)
             {
                 resultTextWords.Text = "";
-                resultTexCalculated.Text = "";
+                resultTextCalculated.Text = "";
             }
 
         }
@@ -140,7 +140,7 @@ namespace App1
             if (mathOperator != "")
             {
                 var calculateValue = new DataTable().Compute(values, null).ToString();
-                resultTexCalculated.Text = calculateValue.ToString();
+                resultTextCalculated.Text = calculateValue.ToString();
                 resultTextWords.Text = ConversionLib.ConvertToWords(calculateValue.ToString());
             }
         }

@@ -61,7 +61,7 @@ namespace Host
         /// </summary>
         public static string[] Shown(ContentPage page)
         {
-            return new[] { "resultText", "resultTexCalculated", "resultTextWords" }
+            return new[] { "resultText", "resultTextCalculated", "resultTextWords" }
                 .Select(name => page.FindByName<Label>(name).Text).ToArray();
         }
     }
