@@ -36,7 +36,7 @@ namespace App1
         {
             try
             {
-                string buttonText = ((Button)(sender)).Text;
+                string buttonText = ((Button)sender).Text;
 
                 // The limit counts display characters, operators included, so "123+456" uses 7 of
                 // the 12.
@@ -52,20 +52,20 @@ namespace App1
                 {
                     resultText.Text += buttonText;
                     valueToCalculate += buttonText;
-                    resultTextWords.Text = ConversionLib.ConvertToWords(resultText.Text.ToString());
+                    resultTextWords.Text = ConversionLib.ConvertToWords(resultText.Text);
                 }
                 else
                 {
                     resultText.Text = buttonText;
                     valueToCalculate = buttonText;
-                    resultTextWords.Text = ConversionLib.ConvertToWords(resultText.Text.ToString());
+                    resultTextWords.Text = ConversionLib.ConvertToWords(resultText.Text);
                 }
 
                 OnCalculate(valueToCalculate);
             }
             catch (Exception ex)
             {
-                DisplayAlert("Error", ConversionLib.MessageAlert + ex.Message.ToString(), "OK");
+                DisplayAlert("Error", ConversionLib.MessageAlert + ex.Message, "OK");
             }
         }
 
@@ -73,7 +73,7 @@ namespace App1
         {
             List<string> operatorList = ConversionLib.OperatorList();
 
-            string mathValue = ((Button)(sender)).Text;
+            string mathValue = ((Button)sender).Text;
 
             mathOperator = mathValue;
 
@@ -140,8 +140,8 @@ namespace App1
             if (mathOperator != "")
             {
                 var calculateValue = new DataTable().Compute(values, null).ToString();
-                resultTextCalculated.Text = calculateValue.ToString();
-                resultTextWords.Text = ConversionLib.ConvertToWords(calculateValue.ToString());
+                resultTextCalculated.Text = calculateValue;
+                resultTextWords.Text = ConversionLib.ConvertToWords(calculateValue);
             }
         }
 
@@ -160,7 +160,7 @@ namespace App1
             }
             catch (Exception ex)
             {
-                DisplayAlert("Error", ConversionLib.MessageAlert + ex.Message.ToString(), "OK");
+                DisplayAlert("Error", ConversionLib.MessageAlert + ex.Message, "OK");
             }
         }
     }
